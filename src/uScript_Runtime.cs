@@ -11,6 +11,18 @@ public class uScriptRuntimeConfig
     public static string MasterObjectName = "_uScript";
 }
 
+//the kinds of unity asset a node field refers to by path
+public enum AssetType
+{
+    Invalid,
+    AnimationClip,
+    AudioClip,
+    Material,
+    Mesh,
+    Prefab,
+    Texture2D
+}
+
 //used to identify the asset reference value used on the component
 [AttributeUsage(AttributeTargets.Field)]
 public class AssetPathField : System.Attribute
